@@ -20,13 +20,9 @@ namespace Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(copy));
                 File.Copy(file, copy);
             }
-            File.Copy(typeof(Site).Assembly.Location, Path.Combine(dir, "bin", "Tests.dll"));
+            var tests = typeof(Site).Assembly.Location;
+            File.Copy(tests, Path.Combine(dir, "bin", Path.GetFileName(tests)));
             return (Site)ApplicationHost.CreateApplicationHost(typeof(Site), "/", dir);
-        }
-
-        public override object InitializeLifetimeService()
-        {
-            return null;
         }
 
         // Sends a GET, or a POST of the form when there is one; a cookie that the site sets replaces the one sent.
