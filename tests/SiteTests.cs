@@ -14,8 +14,7 @@ namespace Tests
         [Fact]
         public void TheMenuShowsEachVisitorTheirOwnLinks()
         {
-            string nobody = null;
-            var anonymous = Get("Default.cshtml", nobody);
+            var anonymous = Get("Default.cshtml", null);
             foreach (var link in new[] { ">Home<", ">About Us<", ">Cart<", ">Contact<", ">Login<", ">Register<" })
                 Assert.Contains(link, anonymous);
             Assert.DoesNotContain("Welcome", anonymous);
