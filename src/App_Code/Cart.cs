@@ -13,7 +13,6 @@ public class Cart
         get {return _Items;}
     }
     private List<CartItem> _Items = new List<CartItem>();
-    private decimal ans;
     public void AddItem(int productID, string itempic, string name, string price, string quantity)
     {
         _Items.Add(new CartItem{ProductID = productID, Item_Pic = itempic, Product_name = name, Price = price, Quantity = quantity});
